@@ -19,12 +19,15 @@ public static class Program
         {
             sm.MasterVolume = master;
         }
-        sm.ChangeVolume(sm.Music, 0.8f);
         Action<string> call = name => typeof(SoundManager).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sm, null);
         call("Start");
         for (int t = 0; t < 5; t++)
         {
             Time.time = t;
+            if (t == 1)
+            {
+                sm.ChangeVolume(sm.Music, 0.8f);
+            }
             call("Update");
             Console.WriteLine(t + "s " + (music.clip == sm.loop ? "loop " : "intro ") + music.time + " " + music.volume);
         }

@@ -12,6 +12,7 @@ public class SoundManager : MonoBehaviour
 
     private AudioSource audioS;
     private bool loopHasStarted;
+    private Dictionary<AudioSource, float> baseVolume = new();
 
     public float MasterVolume = 1f;
     // Start is called before the first frame update
@@ -50,7 +51,8 @@ public class SoundManager : MonoBehaviour
         }
         foreach (AudioSource son in AllSound)
         {
-            son.volume *= MasterVolume;
+            baseVolume.TryAdd(son, son.volume);
+            son.volume = baseVolume[son] * MasterVolume;
         }
     }
 
@@ -62,6 +64,7 @@ public class SoundManager : MonoBehaviour
         foreach (AudioSource son in SourceSon)
         {
             son.volume = VolumeSon;
+            baseVolume[son] = VolumeSon;
         }
     }
 

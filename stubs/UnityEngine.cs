@@ -32,14 +32,8 @@ namespace UnityEngine
         public bool loop;
         public float volume = 1f;
         private float start = float.NaN;
-        public float time
-        {
-            get { return Time.time - start; }
-        }
-        public bool isPlaying
-        {
-            get { return loop || time < clip.length; }
-        }
+        public float time => Time.time - start;
+        public bool isPlaying => loop || time < clip.length;
         public void Play()
         {
             start = Time.time;

@@ -4,9 +4,8 @@ using Xunit;
 public class SoundManagerTests
 {
     [Theory]
-    [InlineData("", "0s intro 0 0.8\n1s intro 1 0.8\n2s loop 0 0.8\n3s loop 1 0.8")]
-    [InlineData("skip", "0s loop 0 0.8")]
-    [InlineData("0.5", "0s intro 0 0.4\n1s intro 1 0.2")]
+    [InlineData("skip", "0s loop 0 1")]
+    [InlineData("0.5", "0s intro 0 0.5\n1s intro 1 0.4\n2s loop 0 0.4\n3s loop 1 0.4")]
     public void ExampleShowsEachJob(string arg, string expected)
     {
         StringWriter output = new StringWriter();
